@@ -253,7 +253,7 @@ namespace BririZo
 			saveDevID_Rx = InputPck[4];
 
 			obj.RxCmd = InputPck[5];
-			obj.RxCmd = obj.RxCmd << 8;
+			obj.RxCmd = (ushort)(obj.RxCmd << 8);
 			obj.RxCmd |= InputPck[6];
 
 			// Data count is the length field less the four fixed bytes, which mirrors EncapPck.

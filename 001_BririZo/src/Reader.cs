@@ -24,6 +24,8 @@ namespace BririZo
         /// </summary>
         public enum ResponseFlag : int
         {
+            //no status yet: a Result that no reply has filled
+            None = 0x00,
             //MDK serial protocol error status
             Operation_success = 0x01,
             UART_Error_Incomplete_packet = 0x10,

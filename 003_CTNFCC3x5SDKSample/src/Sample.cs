@@ -84,14 +84,14 @@ namespace CT_NFC_C3x5_SDK_Sample
             BririZo.Result.ISO14443A.Request iso14443aRequest = new BririZo.Result.ISO14443A.Request();
             // Each step runs only if the one before returned OK. A failure leaves the fields blank
             // because they were cleared first.
-            if (NFCReader.ISO14443A_Request(iso14443aRequest) == BririZo.Reader.ResponseFlag.OK)
+            if (NFCReader.ISO14443A_Request(iso14443aRequest) == BririZo.Reader.ResponseFlag.Operation_success)
             {
-                if (NFCReader.ISO14443A_Halt() == BririZo.Reader.ResponseFlag.OK)
+                if (NFCReader.ISO14443A_Halt() == BririZo.Reader.ResponseFlag.Operation_success)
                 {
                     BririZo.Result.ISO14443A.Req_Anti_Select iso14443AReqAntiSelect = new BririZo.Result.ISO14443A.Req_Anti_Select();
-                    // ReqMode.ALL also wakes a card halted just before, so the same card answers
+                    // ReqMode.WakeupCmd also wakes a card halted just before, so the same card answers
                     // anticollision. ATQA still comes from the first request.
-                    if (NFCReader.ISO14443A_Req_Anti_Select(BririZo.Setup.ISO14443A.ReqMode.ALL, BririZo.Setup.ISO14443A.CollisionMarkValue.Zero, iso14443AReqAntiSelect) == BririZo.Reader.ResponseFlag.OK)
+                    if (NFCReader.ISO14443A_Req_Anti_Select(BririZo.Setup.ISO14443A.ReqMode.WakeupCmd, BririZo.Setup.ISO14443A.CollisionMarkValue.MaskZero, iso14443AReqAntiSelect) == BririZo.Reader.ResponseFlag.Operation_success)
                     {
                         // The UID is plain hex without dashes. Authentication parses this text
                         // back without stripping dashes.
@@ -127,7 +127,7 @@ namespace CT_NFC_C3x5_SDK_Sample
             byte _BaseBlock = Convert.ToByte(textBox_UltraLight_Read_Block_Num.Text, 16);
 
             BririZo.Result.MifareUltralight.ReadBlock result = new BririZo.Result.MifareUltralight.ReadBlock();
-            if (NFCReader.MifareUltralight_ReadBlock(_BaseBlock, result) == BririZo.Reader.ResponseFlag.OK)
+            if (NFCReader.MifareUltralight_ReadBlock(_BaseBlock, result) == BririZo.Reader.ResponseFlag.Operation_success)
             {
                 // The reader returns 16 bytes for one read, shown as four 4-byte pages numbered
                 // from the base. For example, base 04 gives rows 04, 05, 06 and 07.
@@ -234,7 +234,7 @@ namespace CT_NFC_C3x5_SDK_Sample
             byte _BlockNum = Convert.ToByte(comboBox_Mifare_Block.SelectedItem);
 
             BririZo.Result.Mifare.ReadBlock result = new BririZo.Result.Mifare.ReadBlock();
-            if(NFCReader.Mifare_ReadBlock(_BlockNum, result)== BririZo.Reader.ResponseFlag.OK)
+            if(NFCReader.Mifare_ReadBlock(_BlockNum, result)== BririZo.Reader.ResponseFlag.Operation_success)
             {
                 textBox_Mifare_Read_Data.Text = BitConverter.ToString(result.Block16Bytes).Replace("-","");
             }

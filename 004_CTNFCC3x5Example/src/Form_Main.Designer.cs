@@ -78,14 +78,14 @@ namespace CT_NFC_C3x5_Example
             ReaderStatus = NFCReader.ISO14443A_Req_Anti_Select(0, 0, Result_ISO14443A_Req_Anti_Select);
             Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
 
-            if (ReaderStatus == BririZo.Reader.ResponseFlag.OK)
+            if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
                 Debug.Print(string.Format("UID:{0}", BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
         }
 
         private void Btn_Generate_URL_NDEF_Click(object sender, EventArgs e)
         {
             txt_NDEF_Msg_RawData.Text = "";
-            NDEF.Setting(BririZo.NDEF_Tool.NDEF.NDEFTypes.WellKnownRecord_URL, txt_URL.Text);
+            NDEF.Setting(BririZo.NDEF_Tool.NDEF.NDEFTypes.URL, txt_URL.Text);
             txt_NDEF_Msg_RawData.Text = NDEF.MessageData;
         }
 
@@ -157,7 +157,7 @@ namespace CT_NFC_C3x5_Example
                 Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
 
                
-                if (ReaderStatus == BririZo.Reader.ResponseFlag.OK)
+                if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
                     Debug.Print(string.Format("[{0}] UID:{1}", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
                 NFCReader.Device_TurnOffField();
             }
