@@ -1,0 +1,50 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BririZo.Tests
+{
+    /// <summary>
+    /// Drives a program's window as a user does: shown, its controls found by name, filled and
+    /// clicked.
+    /// </summary>
+    static class FormDriver
+    {
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            Control[] found = form.Controls.Find(name, true);
+            Assert.True(found.Length == 1, name + " not found");
+            return (T)found[0];
+        }
+
+        public static void Click(Control form, string button)
+        {
+            Button b = Find<Button>(form, button);
+            Assert.True(b.CanSelect, button + " cannot be clicked");
+            b.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A click on a control that has no PerformClick, such as a combo box.
+        /// </summary>
+        public static void RaiseClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        public static void Type(Control form, string box, string text)
+        {
+            Find<Control>(form, box).Text = text;
+        }
+    }
+}
