@@ -1,7 +1,10 @@
 // Stand-in for the ISO14443A card in the field of the stand-in reader (StandInReader.cs): a 4-byte
-// UID card, ISO14443-4 compliant, with Mifare Classic sectors and Ultralight/NTag pages. Its memory
-// lasts while the program runs; the field going off returns it to idle.
+// UID card, ISO14443-4 compliant, with Mifare Classic sectors, Ultralight/NTag pages, DESFire
+// applications with standard data files, and Mifare Plus perso writes. Its memory lasts while the
+// program runs; the field going off returns it to idle.
 using System;
+using System.Collections.Generic;
+using DESFireStatus = BririZo.Reader.MifareDESFireStatus;
 
 namespace BririZo
 {
@@ -23,6 +26,10 @@ namespace BririZo
         // the Mifare value register: filled by increment, decrement and restore, stored by transfer
         private int? Register;
         private byte RegisterAddress;
+        // DESFire applications by AID (0 is the card level, which holds no files) and their files
+        private readonly Dictionary<int, Dictionary<byte, byte[]>> Applications = new Dictionary<int, Dictionary<byte, byte[]>>();
+        private int SelectedAID;
+        private readonly Dictionary<int, byte[]> PersoData = new Dictionary<int, byte[]>();
 
         internal StandInCardA()
         {
@@ -50,6 +57,7 @@ namespace BririZo
             Halted = Selected = Layer4 = false;
             AuthSector = -1;
             Register = null;
+            SelectedAID = 0;
         }
 
         internal byte[] Command(byte cmd, byte[] data, bool fieldOn)
@@ -227,7 +235,105 @@ namespace BririZo
             return read;
         }
 
-        private static byte[] NoResponse()
+        /// <summary>
+        /// DESFire commands; the reply is the card's status, then its data.
+        /// </summary>
+        internal byte[] DESFire(byte cmd, byte[] data, bool fieldOn)
+        {
+            if (!fieldOn || !Selected)
+                return NoResponse();
+            Dictionary<byte, byte[]> files;
+            Applications.TryGetValue(SelectedAID, out files);
+            List<byte> reply = new List<byte> { (byte)DESFireStatus.OPERATION_OK };
+            switch (cmd)
+            {
+                case 0x10:
+                    // AID (3 bytes, least significant first), two key settings
+                    int aid = Int24(data, 0);
+                    if (SelectedAID != 0 || aid == 0)
+                        return CardStatus(DESFireStatus.PERMISSION_DENIED);
+                    if (Applications.ContainsKey(aid))
+                        return CardStatus(DESFireStatus.DUPLICATE_ERROR);
+                    Applications[aid] = new Dictionary<byte, byte[]>();
+                    break;
+                case 0x12:
+                    foreach (int each in Applications.Keys)
+                        reply.AddRange(new byte[] { (byte)each, (byte)(each >> 8), (byte)(each >> 16) });
+                    break;
+                case 0x16:
+                    if (Int24(data, 0) != 0 && !Applications.ContainsKey(Int24(data, 0)))
+                        return CardStatus(DESFireStatus.APPLICATION_NOT_FOUND);
+                    SelectedAID = Int24(data, 0);
+                    break;
+                case 0x20:
+                    if (files == null)
+                        return CardStatus(DESFireStatus.PERMISSION_DENIED);
+                    reply.AddRange(files.Keys);
+                    break;
+                case 0x23:
+                    // file number, communication setting, access rights (2 bytes), size (3 bytes)
+                    if (files == null)
+                        return CardStatus(DESFireStatus.PERMISSION_DENIED);
+                    if (files.ContainsKey(data[0]))
+                        return CardStatus(DESFireStatus.DUPLICATE_ERROR);
+                    files[data[0]] = new byte[Int24(data, 4)];
+                    break;
+                case 0x30:
+                case 0x31:
+                    // file number, offset (3 bytes), length (3 bytes; 0 reads to the end), data to write
+                    byte[] file;
+                    if (files == null || !files.TryGetValue(data[0], out file))
+                        return CardStatus(DESFireStatus.FILE_NOT_FOUND);
+                    int offset = Int24(data, 1), length = Int24(data, 4);
+                    if (cmd == 0x30 && length == 0)
+                        length = file.Length - offset;
+                    if (length < 0 || offset + length > file.Length)
+                        return CardStatus(DESFireStatus.BOUNDARY_ERROR);
+                    if (cmd == 0x30)
+                        reply.AddRange(Sub(file, offset, length));
+                    else if (data.Length - 7 != length)
+                        return CardStatus(DESFireStatus.LENGTH_ERROR);
+                    else
+                        Array.Copy(data, 7, file, offset, length);
+                    break;
+                default:
+                    return StandInReader.Fail(Reader.ResponseFlag.Communication_Protocol_Error_Unknown_command);
+            }
+            return StandInReader.Ok(reply.ToArray());
+        }
+
+        /// <summary>
+        /// Mifare Plus perso writes (block number least significant byte first, 16 bytes) to the
+        /// data blocks and to the key and configuration addresses, and the commit.
+        /// </summary>
+        internal byte[] MifarePlus(byte cmd, byte[] data, bool fieldOn)
+        {
+            if (!fieldOn || !Selected)
+                return NoResponse();
+            if (cmd == 0x02)
+                return StandInReader.Ok((byte)Reader.MifarePlusStatus.OK);
+            if (cmd != 0x01)
+                return StandInReader.Fail(Reader.ResponseFlag.Communication_Protocol_Error_Unknown_command);
+            int address = data[0] | data[1] << 8;
+            if (!(address <= 0x00FF || address >= 0x4000 && address <= 0x403F || address >= 0x9000 && address <= 0x9003 || address >= 0xB000 && address <= 0xB003))
+                return StandInReader.Ok((byte)Reader.MifarePlusStatus.BlockNum_Error);
+            if (data.Length != 18)
+                return StandInReader.Ok((byte)Reader.MifarePlusStatus.Format_Error);
+            PersoData[address] = Sub(data, 2, 16);
+            return StandInReader.Ok((byte)Reader.MifarePlusStatus.OK);
+        }
+
+        private static byte[] CardStatus(DESFireStatus status)
+        {
+            return StandInReader.Ok((byte)status);
+        }
+
+        private static int Int24(byte[] data, int offset)
+        {
+            return data[offset] | data[offset + 1] << 8 | data[offset + 2] << 16;
+        }
+
+        internal static byte[] NoResponse()
         {
             return StandInReader.Fail(Reader.ResponseFlag.RF_Communication_Error_No_Response);
         }
@@ -239,9 +345,12 @@ namespace BririZo
             return part;
         }
 
-        private static bool Same(byte[] data, int offset, byte[] expected)
+        /// <summary>
+        /// Whether the data holds the expected bytes at the offset.
+        /// </summary>
+        internal static bool Same(byte[] data, int offset, byte[] expected)
         {
-            if (data.Length - offset != expected.Length)
+            if (data.Length - offset < expected.Length)
                 return false;
             for (int i = 0; i < expected.Length; i++)
                 if (data[offset + i] != expected[i])

@@ -1,8 +1,9 @@
 // Stand-in for the NFC reader device behind the serial port (there is none on these machines),
 // compiled into BririZo when it is not built on Windows. It reads each frame as Protocol.EncapPck
 // builds it and answers in the same framing, status byte first, in the layout that the matching
-// Result parser reads. The cards in its field are in the StandInCard*.cs files; its state and
-// their memory last while the program runs.
+// Result parser reads. The cards in its field (ISO14443A, ISO14443B and ISO15693) are in the
+// StandInCard*.cs and StandInTag15693.cs files; its state and their memory last while the program
+// runs.
 using System;
 
 namespace BririZo
@@ -20,6 +21,8 @@ namespace BririZo
         // the Tx/Rx speed byte set for each protocol category (0x0A, 0x0B, 0x0D)
         private readonly byte[] Speeds = new byte[0x0E];
         private readonly StandInCardA CardA = new StandInCardA();
+        private readonly StandInCardB CardB = new StandInCardB();
+        private readonly StandInTag15693 Tag15693 = new StandInTag15693();
 
         /// <summary>
         /// Takes one frame: 0xAA, two length bytes, sequence, device ID, two command bytes, data,
@@ -77,6 +80,14 @@ namespace BririZo
                 case 0x0A:
                     // ISO14443A with its Mifare Classic and Ultralight commands
                     return ProtocolCommand(category, cmd, data) ?? CardA.Command(cmd, data, FieldOn);
+                case 0x0B:
+                    return ProtocolCommand(category, cmd, data) ?? CardB.Command(cmd, data, FieldOn);
+                case 0x0D:
+                    return ProtocolCommand(category, cmd, data) ?? Tag15693.Command(cmd, data, FieldOn);
+                case 0x1A:
+                    return CardA.DESFire(cmd, data, FieldOn);
+                case 0x2A:
+                    return CardA.MifarePlus(cmd, data, FieldOn);
                 default:
                     return Fail(Reader.ResponseFlag.Communication_Protocol_Error_Unknown_command_category);
             }
@@ -104,7 +115,11 @@ namespace BririZo
         {
             FieldOn = on;
             if (!on)
+            {
                 CardA.PowerOff();
+                CardB.PowerOff();
+                Tag15693.PowerOff();
+            }
         }
 
         private static byte[] Frame(byte[] request, byte[] payload)

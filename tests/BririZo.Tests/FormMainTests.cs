@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -17,7 +19,8 @@ namespace BririZo.Tests
     /// </summary>
     public class FormMainTests : TraceListener, IDisposable
     {
-        readonly List<string> lines = new List<string>();
+        // lock-free, as the polling thread may be suspended while it adds a line
+        readonly ConcurrentQueue<string> lines = new ConcurrentQueue<string>();
         readonly Form_Main form;
 
         public FormMainTests()
@@ -40,13 +43,12 @@ namespace BririZo.Tests
 
         public override void WriteLine(string message)
         {
-            lock (lines)
-                lines.Add(message);
+            lines.Enqueue(message);
         }
 
         string[] Lines
         {
-            get { lock (lines) return lines.ToArray(); }
+            get { return lines.ToArray(); }
         }
 
         void Connect()
@@ -60,6 +62,7 @@ namespace BririZo.Tests
         {
             BririZo.Reader reader = new BririZo.Reader();
             reader.Dev_Open("COM1");
+            reader.Device_TurnOnField();
             BririZo.Result.ISO14443A.Req_Anti_Select card = new BririZo.Result.ISO14443A.Req_Anti_Select();
             reader.ISO14443A_Req_Anti_Select(BririZo.Setup.ISO14443A.ReqMode.WakeupCmd, BririZo.Setup.ISO14443A.CollisionMarkValue.MaskZero, card);
             return card.UID;
@@ -86,6 +89,7 @@ namespace BririZo.Tests
         public void E2_URLRecordIsGeneratedAndWrittenToTheNTagFromPage4()
         {
             Connect();
+            Click(form, "btn_ISO14443A_Config");
             Click(form, "btn_ISO14443A_GetUID");
             string site = "example.org/" + Guid.NewGuid().ToString("N").Substring(0, 6);
             Type(form, "txt_URL", "https://" + site);
@@ -96,7 +100,7 @@ namespace BririZo.Tests
             BririZo.NDEF_Tool.NDEF expected = new BririZo.NDEF_Tool.NDEF();
             expected.Setting(BririZo.NDEF_Tool.NDEF.NDEFTypes.URL, "https://" + site);
             int pages = (expected.MessageByte.Length + 3) / 4;
-            Assert.Equal(Enumerable.Range(4, pages).Select(p => "Function:NFCReader.MifareUltralight_WriteBlock[" + p + "] Status:Operation_success"), Lines.Skip(3));
+            Assert.Equal(Enumerable.Range(4, pages).Select(p => "Function:NFCReader.MifareUltralight_WriteBlock[" + p + "] Status:Operation_success"), Lines.Skip(4));
 
             CardUID();
             BririZo.Reader reader = new BririZo.Reader();
@@ -132,7 +136,10 @@ namespace BririZo.Tests
 
             Click(form, "btn_StartPolling");
             WaitFor(() => Lines.Skip(stopped).Count(l => l.EndsWith(uid)) >= 2);
-            Click(form, "btn_StopPolling");
+
+            // the loop runs until the program closes; the test ends it, so that no suspended thread outlives it
+            typeof(Form_Main).GetField("IsPolling", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
+            Assert.True(((Thread)typeof(Form_Main).GetField("Thread_PollingTagInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Join(5000));
         }
 
         static void WaitFor(Func<bool> condition)

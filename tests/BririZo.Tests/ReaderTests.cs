@@ -17,6 +17,7 @@ namespace BririZo.Tests
         public ReaderTests()
         {
             Assert.Equal(Flag.Operation_success, reader.Dev_Open(reader.Dev_GetPort()[0]));
+            reader.Device_TurnOnField();
         }
 
         public void Dispose()
