@@ -739,7 +739,7 @@ namespace BririZo
 
 
         //Write Block
-        private ResponseFlag MifareUltralight_WriteCompat(byte BlockNum, byte[] BlockData16Bytes)
+        public ResponseFlag MifareUltralight_WriteCompat(byte BlockNum, byte[] BlockData16Bytes)
         {
             Command.MifareUltralight.WriteCompat command = new Command.MifareUltralight.WriteCompat();
             command.Setting(BlockNum, BlockData16Bytes);

@@ -207,17 +207,20 @@ namespace BririZo.Tests
         {
             Reader reader = new Reader();
             reader.Dev_Open(reader.Dev_GetPort()[0]);
+            reader.Device_TurnOffField();
             reader.Device_TurnOnField();
-            reader.ISO15693_WriteAFI(false, false, false, Tag.NonAddrMode, null, 0x01);
             reader.ISO15693_LockAFI(false, false, false, Tag.NonAddrMode, null);
             reader.ISO15693_LockDSFID(false, false, false, Tag.NonAddrMode, null);
-            Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_WriteAFI(false, false, false, Tag.NonAddrMode, null, 0x02));
+            Result.ISO15693.GetSystemInfomation locked = new Result.ISO15693.GetSystemInfomation();
+            reader.ISO15693_GetSystemInfomation(false, false, false, Tag.NonAddrMode, null, locked);
+            Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_WriteAFI(false, false, false, Tag.NonAddrMode, null, (byte)~locked.AFI));
             Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_LockAFI(false, false, false, Tag.NonAddrMode, null));
-            Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_WriteDSFID(false, false, false, Tag.NonAddrMode, null, 0x02));
+            Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_WriteDSFID(false, false, false, Tag.NonAddrMode, null, (byte)~locked.DSFID));
             Assert.Equal(Flag.ISO15693_Error, reader.ISO15693_LockDSFID(false, false, false, Tag.NonAddrMode, null));
             Result.ISO15693.GetSystemInfomation info = new Result.ISO15693.GetSystemInfomation();
             reader.ISO15693_GetSystemInfomation(false, false, false, Tag.NonAddrMode, null, info);
-            Assert.Equal(0x01, info.AFI);
+            Assert.Equal(locked.AFI, info.AFI);
+            Assert.Equal(locked.DSFID, info.DSFID);
             reader.Dev_Close();
         }
     }

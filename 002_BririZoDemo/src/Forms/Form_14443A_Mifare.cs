@@ -3,8 +3,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BririZo;
-using BririZo.Setup.Mifare;
-using BririZo.Result.Mifare;
+using static BririZo.Setup.Mifare;
+using static BririZo.Result.Mifare;
 
 namespace BririZo_Demo.Forms
 {

@@ -1,5 +1,5 @@
-using BririZo.Result.MifarePlus;
-using BririZo.Setup.MifarePlus;
+using static BririZo.Result.MifarePlus;
+using static BririZo.Setup.MifarePlus;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

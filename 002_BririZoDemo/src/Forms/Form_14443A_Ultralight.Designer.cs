@@ -87,7 +87,6 @@ namespace BririZo_Demo.Forms
             this.button_Write_Compat_Block.TabIndex = 4;
             this.button_Write_Compat_Block.Text = "Write Compat";
             this.button_Write_Compat_Block.UseVisualStyleBackColor = true;
-            this.button_Write_Compat_Block.Visible = false;
             this.button_Write_Compat_Block.Click += new System.EventHandler(this.button_Write_Compat_Block_Click);
             // 
             // listView_Block_Data
@@ -128,7 +127,6 @@ namespace BririZo_Demo.Forms
             this.textBox_Write_Data_16Byte.Name = "textBox_Write_Data_16Byte";
             this.textBox_Write_Data_16Byte.Size = new System.Drawing.Size(250, 22);
             this.textBox_Write_Data_16Byte.TabIndex = 7;
-            this.textBox_Write_Data_16Byte.Visible = false;
             // 
             // label2
             // 
@@ -147,7 +145,6 @@ namespace BririZo_Demo.Forms
             this.label3.Size = new System.Drawing.Size(90, 12);
             this.label3.TabIndex = 9;
             this.label3.Text = "Hex Data(16Byte)";
-            this.label3.Visible = false;
             // 
             // Form_14443A_Ultralight
             // 

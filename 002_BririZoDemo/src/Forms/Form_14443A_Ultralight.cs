@@ -95,8 +95,14 @@ namespace BririZo_Demo.Forms
 
         private void button_Write_Compat_Block_Click(object sender, EventArgs e)
         {
+            __ShowStartMsg("Write Compat Ultralight Block Data");
+
             string strWriteData = textBox_Write_Data_16Byte.Text.Replace(" ", "").Replace("-", "").Replace(",", "");
             byte[] WriteData = ByteUtility.HexToByte(strWriteData);
+
+            _Reader.MifareUltralight_WriteCompat((byte)comboBox_Block_Num.SelectedIndex, WriteData);
+
+            __ShowEndMsg();
         }
     }
 }
