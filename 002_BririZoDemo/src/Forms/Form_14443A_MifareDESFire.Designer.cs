@@ -59,7 +59,7 @@ namespace BririZo_Demo.Forms
             this.groupBox_Application.Controls.Add(this.listView_Applications);
             this.groupBox_Application.Location = new System.Drawing.Point(6, 6);
             this.groupBox_Application.Name = "groupBox_Application";
-            this.groupBox_Application.Size = new System.Drawing.Size(250, 192);
+            this.groupBox_Application.Size = new System.Drawing.Size(250, 182);
             this.groupBox_Application.TabIndex = 0;
             this.groupBox_Application.TabStop = false;
             this.groupBox_Application.Text = "Application";
@@ -119,7 +119,7 @@ namespace BririZo_Demo.Forms
             this.listView_Applications.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.listView_Applications.Location = new System.Drawing.Point(9, 80);
             this.listView_Applications.Name = "listView_Applications";
-            this.listView_Applications.Size = new System.Drawing.Size(231, 102);
+            this.listView_Applications.Size = new System.Drawing.Size(231, 90);
             this.listView_Applications.TabIndex = 5;
             this.listView_Applications.UseCompatibleStateImageBehavior = false;
             this.listView_Applications.View = System.Windows.Forms.View.Details;
@@ -140,7 +140,7 @@ namespace BririZo_Demo.Forms
             this.groupBox_File.Controls.Add(this.listView_FileIDs);
             this.groupBox_File.Location = new System.Drawing.Point(262, 6);
             this.groupBox_File.Name = "groupBox_File";
-            this.groupBox_File.Size = new System.Drawing.Size(230, 192);
+            this.groupBox_File.Size = new System.Drawing.Size(230, 182);
             this.groupBox_File.TabIndex = 1;
             this.groupBox_File.TabStop = false;
             this.groupBox_File.Text = "Standard Data File";
@@ -207,7 +207,7 @@ namespace BririZo_Demo.Forms
             this.listView_FileIDs.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.listView_FileIDs.Location = new System.Drawing.Point(9, 80);
             this.listView_FileIDs.Name = "listView_FileIDs";
-            this.listView_FileIDs.Size = new System.Drawing.Size(206, 102);
+            this.listView_FileIDs.Size = new System.Drawing.Size(206, 90);
             this.listView_FileIDs.TabIndex = 6;
             this.listView_FileIDs.UseCompatibleStateImageBehavior = false;
             this.listView_FileIDs.View = System.Windows.Forms.View.Details;
@@ -230,7 +230,7 @@ namespace BririZo_Demo.Forms
             this.groupBox_Data.Controls.Add(this.textBox_Read_Data);
             this.groupBox_Data.Location = new System.Drawing.Point(498, 6);
             this.groupBox_Data.Name = "groupBox_Data";
-            this.groupBox_Data.Size = new System.Drawing.Size(260, 192);
+            this.groupBox_Data.Size = new System.Drawing.Size(260, 182);
             this.groupBox_Data.TabIndex = 2;
             this.groupBox_Data.TabStop = false;
             this.groupBox_Data.Text = "Data";
