@@ -138,8 +138,9 @@ namespace CT_NFC_C3x5_Example
             }
             else
             {
-                Thread_PollingTagInfo.Resume();
+                // set before the thread runs on, or it can meet the false that Stop left and end its loop
                 IsPolling = true;
+                Thread_PollingTagInfo.Resume();
             }
 
             btn_StartPolling.Enabled = false;
