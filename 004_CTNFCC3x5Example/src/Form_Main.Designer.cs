@@ -132,13 +132,14 @@ namespace CT_NFC_C3x5_Example
             {
                 Thread_PollingTagInfo = new System.Threading.Thread((System.Threading.ThreadStart)Polling);
                 Thread_PollingTagInfo.IsBackground = true;
-                Thread_PollingTagInfo.Start();
+                // set before the thread runs, or its loop can meet IsPolling still false and end at once
                 IsPolling = true;
                 count = 0;
+                Thread_PollingTagInfo.Start();
             }
             else
             {
-                // set before the thread runs on, or it can meet the false that Stop left and end its loop
+                // likewise before it runs on, past the false that Stop left
                 IsPolling = true;
                 Thread_PollingTagInfo.Resume();
             }
