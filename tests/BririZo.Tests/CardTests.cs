@@ -13,14 +13,11 @@ namespace BririZo.Tests
     /// </summary>
     public class CardTests : IDisposable
     {
-        readonly Reader reader = new Reader();
+        readonly Reader reader = Connection.Open();
 
         public CardTests()
         {
-            reader.Dev_Open(reader.Dev_GetPort()[0]);
-            reader.Device_TurnOnField();
-            Result.ISO14443A.Req_Anti_Select card = new Result.ISO14443A.Req_Anti_Select();
-            reader.ISO14443A_Req_Anti_Select(Setup.ISO14443A.ReqMode.WakeupCmd, Setup.ISO14443A.CollisionMarkValue.MaskZero, card);
+            Connection.WakeCardA(reader);
         }
 
         public void Dispose()

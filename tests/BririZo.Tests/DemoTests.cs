@@ -16,12 +16,7 @@ namespace BririZo.Tests
     {
         readonly Form_Master form = Show(new Form_Master());
         // a second connection to the reader, to learn what the window should show
-        readonly Reader side = new Reader();
-
-        public DemoTests()
-        {
-            side.Dev_Open("COM1");
-        }
+        readonly Reader side = Connection.Open();
 
         public void Dispose()
         {
@@ -194,9 +189,8 @@ namespace BririZo.Tests
             Assert.Equal(2, Find<ComboBox>(page, "comboBox_SpeedRX_RD").SelectedIndex);
 
             Click(page, "button_Req_Anti_Select");
-            Result.ISO14443A.Req_Anti_Select card = new Result.ISO14443A.Req_Anti_Select();
+            Result.ISO14443A.Req_Anti_Select card = Connection.WakeCardA(side);
             Result.ISO14443A.Request request = new Result.ISO14443A.Request();
-            side.ISO14443A_Req_Anti_Select(Setup.ISO14443A.ReqMode.WakeupCmd, Setup.ISO14443A.CollisionMarkValue.MaskZero, card);
             side.ISO14443A_Request(request);
             ListViewItem row = Find<ListView>(page, "listView_Tag_Info").Items.Cast<ListViewItem>().Single();
             Assert.Equal(new[] { Hex(card.UID), Hex(request.ATQA), card.SAK.ToString("X2"), "Y" }, row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));

@@ -47,4 +47,29 @@ namespace BririZo.Tests
             Find<Control>(form, box).Text = text;
         }
     }
+
+    /// <summary>
+    /// A second connection to the stand-in reader, beside a program's own, to learn what the
+    /// card answers.
+    /// </summary>
+    static class Connection
+    {
+        public static Reader Open()
+        {
+            Reader reader = new Reader();
+            reader.Dev_Open(reader.Dev_GetPort()[0]);
+            reader.Device_TurnOnField();
+            return reader;
+        }
+
+        /// <summary>
+        /// Wakes and selects the ISO14443A card, halted or not.
+        /// </summary>
+        public static Result.ISO14443A.Req_Anti_Select WakeCardA(Reader reader)
+        {
+            Result.ISO14443A.Req_Anti_Select card = new Result.ISO14443A.Req_Anti_Select();
+            Assert.Equal(Reader.ResponseFlag.Operation_success, reader.ISO14443A_Req_Anti_Select(Setup.ISO14443A.ReqMode.WakeupCmd, Setup.ISO14443A.CollisionMarkValue.MaskZero, card));
+            return card;
+        }
+    }
 }

@@ -60,12 +60,7 @@ namespace BririZo.Tests
 
         static byte[] CardUID()
         {
-            BririZo.Reader reader = new BririZo.Reader();
-            reader.Dev_Open("COM1");
-            reader.Device_TurnOnField();
-            BririZo.Result.ISO14443A.Req_Anti_Select card = new BririZo.Result.ISO14443A.Req_Anti_Select();
-            reader.ISO14443A_Req_Anti_Select(BririZo.Setup.ISO14443A.ReqMode.WakeupCmd, BririZo.Setup.ISO14443A.CollisionMarkValue.MaskZero, card);
-            return card.UID;
+            return Connection.WakeCardA(Connection.Open()).UID;
         }
 
         [Fact]

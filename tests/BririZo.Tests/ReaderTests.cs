@@ -27,9 +27,7 @@ namespace BririZo.Tests
 
         byte[] SelectCardA()
         {
-            Result.ISO14443A.Req_Anti_Select card = new Result.ISO14443A.Req_Anti_Select();
-            Assert.Equal(Flag.Operation_success, reader.ISO14443A_Req_Anti_Select(Setup.ISO14443A.ReqMode.WakeupCmd, Setup.ISO14443A.CollisionMarkValue.MaskZero, card));
-            return card.UID;
+            return Connection.WakeCardA(reader).UID;
         }
 
         static byte[] Key(byte b)

@@ -56,10 +56,8 @@ namespace BririZo.Tests
         {
             OpenAndGetUID();
             BririZo.Result.ISO14443A.Request request = new BririZo.Result.ISO14443A.Request();
-            BririZo.Result.ISO14443A.Req_Anti_Select card = new BririZo.Result.ISO14443A.Req_Anti_Select();
-            BririZo.Reader reader = new BririZo.Reader();
-            reader.Dev_Open("COM1");
-            reader.ISO14443A_Req_Anti_Select(BririZo.Setup.ISO14443A.ReqMode.WakeupCmd, BririZo.Setup.ISO14443A.CollisionMarkValue.MaskZero, card);
+            BririZo.Reader reader = Connection.Open();
+            BririZo.Result.ISO14443A.Req_Anti_Select card = Connection.WakeCardA(reader);
             reader.ISO14443A_Request(request);
             Assert.Equal(BitConverter.ToString(card.UID).Replace("-", ""), Find<TextBox>(form, "textBox_UID").Text);
             Assert.Equal(BitConverter.ToString(request.ATQA).Replace("-", ""), Find<TextBox>(form, "textBox_ATQA").Text);
