@@ -37,11 +37,15 @@ namespace BririZo
                     ATQB.CopyTo(reply, PUPI.Length);
                     return StandInReader.Ok(reply);
                 case 0x12:
-                    // ATTRIB: PUPI, four parameter bytes; the answer carries MBLI 0 and the CID of parameter 4
+                    // ATTRIB: PUPI, four parameter bytes, higher-layer bytes; the answer carries MBLI 0,
+                    // the CID of parameter 4 and the higher-layer bytes back as the higher-layer response
                     if (Halted || !StandInCardA.Same(data, 0, PUPI))
                         return StandInCardA.NoResponse();
                     Active = true;
-                    return StandInReader.Ok((byte)(data[7] & 0x0F));
+                    byte[] attrib = new byte[data.Length - 7];
+                    attrib[0] = (byte)(data[7] & 0x0F);
+                    Array.Copy(data, 8, attrib, 1, data.Length - 8);
+                    return StandInReader.Ok(attrib);
                 case 0x13:
                     if (!StandInCardA.Same(data, 0, PUPI))
                         return StandInCardA.NoResponse();

@@ -54,11 +54,12 @@ namespace BririZo
                 return Transparent(data);
 
             // the other commands: flags (option 0x40; mode in the low four bits), the UID in
-            // address mode, then their parameters
+            // address mode (Stay Quiet and Select always carry it), then their parameters. In
+            // select mode only a selected tag answers, whether or not a UID follows.
             bool option = (data[0] & 0x40) != 0;
             int mode = data[0] & 0x0F;
             int p = mode == (int)Setup.ISO15693.OperationMode.AddrMode || cmd == 0x12 || cmd == 0x18 ? 9 : 1;
-            if (p == 9 ? !StandInCardA.Same(data, 1, UID) : mode == (int)Setup.ISO15693.OperationMode.SelectMode ? !Selected : Quiet)
+            if (mode == (int)Setup.ISO15693.OperationMode.SelectMode ? !Selected : p == 9 ? !StandInCardA.Same(data, 1, UID) : Quiet)
                 return cmd == 0x12 ? StandInReader.Ok() : StandInCardA.NoResponse();
             switch (cmd)
             {

@@ -1087,7 +1087,7 @@ namespace BririZo
                         this._TxDataPck[2 + i] = Param3;
                         this._TxDataPck[3 + i] = Param4;
                         byte j = (byte)(i + 4);
-                        for (i = 0; i < HighLayer.Length / 2; i++)
+                        for (i = 0; i < HighLayer.Length; i++)
                             this._TxDataPck[j + i] = HighLayer[i];
                         // The count is 8 plus the number of HighLayer bytes copied.
                         this._CountTxData = j + i;

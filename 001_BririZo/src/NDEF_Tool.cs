@@ -109,7 +109,16 @@ namespace BririZo
                                 // reaching the terminator is reported the same way as a bad tag:
                                 // through EOF.
                                 if (callStepTag(item))
-                                    _step = STEP__LENGTH;
+                                {
+                                    // A NULL entry is its tag byte alone: no length, no value.
+                                    if (_tlv.Tag == TAG__NULL_TLV)
+                                    {
+                                        TlvList.Add(_tlv);
+                                        Reset();
+                                    }
+                                    else
+                                        _step = STEP__LENGTH;
+                                }
                                 else
                                 {
                                     _EOF = true;
@@ -124,6 +133,12 @@ namespace BririZo
                                     // value byte arrives. callStepValue fills it by _index.
                                     _tlv.Value = new byte[_tlv.Length];
                                     _step = STEP__VALUE;
+                                    // An entry of length 0 is complete at its length byte.
+                                    if (_tlv.Length == 0)
+                                    {
+                                        TlvList.Add(_tlv);
+                                        Reset();
+                                    }
                                 }
                                 else
                                 {
@@ -190,8 +205,8 @@ namespace BririZo
             }
 
             /// <summary>
-            /// The length rule depends on the tag already stored. For NULL and terminator the byte
-            /// is consumed but the length is forced to zero. NDEF and proprietary entries take the
+            /// The length rule depends on the tag already stored. NULL and terminator entries have
+            /// no length byte and never reach this step. NDEF and proprietary entries take the
             /// byte as is, from 0 to 255.
             /// </summary>
             private bool callStepLength(byte data)

@@ -1155,12 +1155,12 @@ namespace BririZo
         }
 
         /// <summary>
-        /// Always sent in SelectMode, using the UID passed in.
+        /// Always sent in AddrMode, using the UID passed in.
         /// </summary>
         public ResponseFlag ISO15693_StayQuiet(bool RFU_Flag, bool Option_Flag, bool ProtoExt_Flag, byte[] UID8Bytes)
         {
             Command.ISO15693.StayQuiet command = new Command.ISO15693.StayQuiet();
-            command.Setting(RFU_Flag, Option_Flag, ProtoExt_Flag, Setup.ISO15693.OperationMode.SelectMode , UID8Bytes);
+            command.Setting(RFU_Flag, Option_Flag, ProtoExt_Flag, Setup.ISO15693.OperationMode.AddrMode , UID8Bytes);
 
             Result obj = new Result();
             return Protocol.SendCmd(command, obj);

@@ -113,8 +113,9 @@ namespace BririZo.Tests
             Assert.Equal(Flag.RF_Communication_Error_No_Response, reader.ISO14443B_ATTRIB(new byte[4], Setup.ISO14443B.TR0.defaultTime, Setup.ISO14443B.TR1.defaultTime, false, false,
                 Setup.ISO14443B.SpeedTx.Spd_106Kb, Setup.ISO14443B.SpeedRx.Spd_106Kb, Setup.ISO14443B.MaxFrameSize.Size256bytes, true, Setup.ISO14443B.CID.ID2, new byte[0], attrib));
             Assert.Equal(Flag.Operation_success, reader.ISO14443B_ATTRIB(request.PUPI, Setup.ISO14443B.TR0.defaultTime, Setup.ISO14443B.TR1.defaultTime, false, false,
-                Setup.ISO14443B.SpeedTx.Spd_106Kb, Setup.ISO14443B.SpeedRx.Spd_106Kb, Setup.ISO14443B.MaxFrameSize.Size256bytes, true, Setup.ISO14443B.CID.ID2, new byte[0], attrib));
+                Setup.ISO14443B.SpeedTx.Spd_106Kb, Setup.ISO14443B.SpeedRx.Spd_106Kb, Setup.ISO14443B.MaxFrameSize.Size256bytes, true, Setup.ISO14443B.CID.ID2, new byte[] { 0x01, 0x02, 0x03, 0x04 }, attrib));
             Assert.Equal(Setup.ISO14443B.CID.ID2, attrib.CardIdentifier);
+            Assert.Equal(new byte[] { 0x01, 0x02, 0x03, 0x04 }, attrib.HighLayer);
             Assert.Equal(Flag.Operation_success, reader.ISO14443B_Deselect());
             Assert.Equal(Flag.RF_Communication_Error_No_Response, reader.ISO14443B_Deselect());
 
@@ -185,7 +186,8 @@ namespace BririZo.Tests
             Assert.Equal(Flag.Operation_success, reader.ISO15693_Inventory1Slot(false, false, false, true, 0x07, 0, null, inventory));
             Assert.Equal(0x5A, inventory.DSFID);
 
-            // a quiet tag answers only when addressed, until it is reset to ready
+            // a quiet tag answers only when addressed, until it is reset to ready; Stay Quiet needs no Select
+            Assert.Equal(Flag.Operation_success, reader.ISO15693_ResetToReady(false, false, false, Tag.AddrMode, uid));
             Assert.Equal(Flag.Operation_success, reader.ISO15693_StayQuiet(false, false, false, uid));
             Assert.Equal(Flag.RF_Communication_Error_No_Response, reader.ISO15693_Inventory1Slot(false, false, false, false, 0, 0, null, inventory));
             Assert.Equal(Flag.RF_Communication_Error_No_Response, reader.ISO15693_ReadSingleBlock(false, false, false, Tag.NonAddrMode, null, 20, block));

@@ -59,6 +59,10 @@ namespace BririZo.Tests
             NDEF_Tool.NDEF ndef = new NDEF_Tool.NDEF();
             ndef.Setting(tlv);
             Assert.Equal("http://a.b", ndef.MessageData);
+
+            // a NULL entry is one byte, and a blank tag's NDEF entry of length 0 ends at its length byte
+            Assert.Equal("http://www.example.com", Decode(new byte[] { 0x00, 0x03, 0x10, 0xD1, 0x01, 0x0C, 0x55, 0x01, 0x65, 0x78, 0x61, 0x6D, 0x70, 0x6C, 0x65, 0x2E, 0x63, 0x6F, 0x6D, 0xFE }).MessageData);
+            Assert.Equal(NDEF_Tool.NDEF.NDEFTypes.UNKNOWN, Decode(new byte[] { 0x03, 0x00, 0xFE, 0x00 }).Type);
         }
     }
 }
