@@ -134,7 +134,7 @@ namespace BririZo
                                     _tlv.Value = new byte[_tlv.Length];
                                     _step = STEP__VALUE;
                                     // An entry of length 0 is complete at its length byte.
-                                    if (_tlv.Length == 0)
+                                    if (_tlv.Length == LENGTH__ZERO_TLV)
                                     {
                                         TlvList.Add(_tlv);
                                         Reset();
@@ -213,11 +213,6 @@ namespace BririZo
             {
                 switch (_tlv.Tag)
                 {
-                    case TAG__NULL_TLV:
-                    case TAG__TERMINATOR_TLV:
-                        _tlv.Length = LENGTH__ZERO_TLV;
-                        return true;
-
                     case TAG__LOCK_CONTROL_TLV:
                     case TAG__MEMORY_CONTROL_TLV:
                         if (data != LENGTH__CONTROL_TLV)
@@ -238,18 +233,14 @@ namespace BririZo
             }
 
             /// <summary>
-            /// Stores one value byte at _index and advances it. NULL and terminator entries store
-            /// nothing.
+            /// Stores one value byte at _index and advances it. NULL and terminator entries have no
+            /// value and never reach this step.
             /// </summary>
             private bool callStepValue(byte data)
             {
 
                 switch (_tlv.Tag)
                 {
-                    case TAG__NULL_TLV:
-                    case TAG__TERMINATOR_TLV:
-                        return true;
-
                     case TAG__LOCK_CONTROL_TLV:
                     case TAG__MEMORY_CONTROL_TLV:
                     case TAG__NDEF_MESSAGE_TLV:
