@@ -94,9 +94,10 @@ namespace BririZo
         }
         public static int ConvertHexStr2Ushort(string HexString, ref ushort returnUshort)
         {
-            // There is no length check, so more than four digits or a value above FFFF makes
-            // Convert.ToUInt16 throw OverflowException.
-            if (!System.Text.RegularExpressions.Regex.IsMatch(HexString, @"\A\b[0-9a-fA-F]+\b\Z"))
+            // More than four digits would not fit, so they return -1 as ConvertHexStr2Byte does
+            // for more than two.
+            if (HexString.Length > 4) return -1;
+            else if (!System.Text.RegularExpressions.Regex.IsMatch(HexString, @"\A\b[0-9a-fA-F]+\b\Z"))
             {
                 return 0;
             }
@@ -108,10 +109,11 @@ namespace BririZo
         }
         public static UInt16 ConvertByteToUshort(byte[] Byte)
         {
-            // Reverses the caller's array in place, so on little-endian hosts the argument is left
-            // reversed afterwards. Bytes are read big-endian: {0x12, 0x34} gives 0x1234 = 4660.
-            if (BitConverter.IsLittleEndian) Array.Reverse(Byte);
-            return BitConverter.ToUInt16(Byte, 0);
+            // The first two bytes are read big-endian: {0x12, 0x34} gives 0x1234 = 4660. They are
+            // copied first, so the caller's array is left as it was.
+            byte[] Pair = { Byte[0], Byte[1] };
+            if (BitConverter.IsLittleEndian) Array.Reverse(Pair);
+            return BitConverter.ToUInt16(Pair, 0);
         }
     }
 }

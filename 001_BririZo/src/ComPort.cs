@@ -238,6 +238,8 @@ namespace BririZo
             catch (Exception Ex)
             {
                 PortOpen = 0;
+                // No reply will end this transfer, so whRcvRx is set for the next one.
+                whRcvRx.Set();
                 whLckTransferRx.Set();
                 return 0;
             }
@@ -313,7 +315,27 @@ namespace BririZo
                 return 0;
             }
 
-            SerialPort1.Write(Tx);
+            // As in RWByteArray, whRcvRx is reset and the receive state cleared before writing.
+            whLckTransferRx.WaitOne();
+            whLckTransferRx.Reset();
+            whRcvRx.WaitOne();
+            whRcvRx.Reset();
+            IndexRx = 0;
+            RxCount = 0;
+            EnableRxFlagmentThread = 1;
+            try
+            {
+                SerialPort1.Write(Tx);
+            }
+            catch (Exception Ex)
+            {
+                PortOpen = 0;
+                whRcvRx.Set();
+                whLckTransferRx.Set();
+                Rx = "";
+                return 0;
+            }
+            whLckTransferRx.Set();
 
             int CountTime;
             CountTime = RunThreadRcvRx();
@@ -324,8 +346,9 @@ namespace BririZo
                 return -1;
             }
 
-            // Array.ToString returns the type name, not the reply bytes.
-            Rx = RxPck.ToString();
+            // The reply is read back in the port's default encoding, ASCII, as Write sent Tx.
+            Rx = System.Text.Encoding.ASCII.GetString(RxPck, 0, RxCount);
+            EnableRxFlagmentThread = 0;
             return 1;
         }
         /// <summary>
@@ -402,6 +425,9 @@ namespace BririZo
             if (flagSignaled)
             {
                 task = "Thread Flagment force end " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
+                // Released by the second empty DataReceived in a row: that ends the reply.
+                if (TimeRcvZeroData == 2)
+                    whRcvRx.Set();
             }
             else
             {

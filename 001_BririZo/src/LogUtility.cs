@@ -33,7 +33,7 @@ namespace BririZo
         /// <summary>
         /// 保留錯誤資料集合
         /// </summary>
-        private List<ErrorData> _list = null;
+        private List<ErrorData> _list = new List<ErrorData>();
 
         /// <summary>
         /// 保留錯誤資料
@@ -106,8 +106,8 @@ namespace BririZo
         {
             this._ex = new Exception();
             this._ex = ex;
-            // AddException starts a new empty list, so it must be called before AddData for each
-            // report. Values added earlier are dropped here.
+            // AddException starts a new empty list for each report. Values added earlier are
+            // dropped here.
             this._list = new List<ErrorData>();
         }
 
@@ -121,8 +121,6 @@ namespace BririZo
             this._data = new ErrorData();
             this._data.Name = name;
             this._data.Data = data;
-            // This throws while _list is still null, which is the case until AddException has run
-            // once.
             this._list.Add(this._data);
         }
 
@@ -172,12 +170,12 @@ namespace BririZo
                     {
                         log.Append(BitConverter.ToString((byte[])data.Data) + Environment.NewLine);
                     }
+                    else
+                        log.Append(data.Data + Environment.NewLine);
                 }
                 else
                     log.Append("Data is NULL !!" + Environment.NewLine);
 
-                // Values that are not a string, a byte or a byte array get only their "Data :"
-                // name line and this blank line.
                 log.Append(Environment.NewLine);     //換行
             }
             log.Append("--------------------" + Environment.NewLine);
@@ -244,6 +242,8 @@ namespace BririZo
                     {
                         log.Append(BitConverter.ToString((byte[])item.Data) + Environment.NewLine);
                     }
+                    else
+                        log.Append(item.Data + Environment.NewLine);
                 }
                 else
                 {
@@ -309,12 +309,11 @@ namespace BririZo
                 if (ex != null)
                 {
                     sb.Append(ex.Message + Environment.NewLine + Environment.NewLine);
-                    // When the SqlException has no "SqlCommand" entry in Data, ToString throws and
-                    // the catch below drops the whole entry.
+                    // A SqlException with no "SqlCommand" entry in Data gets an empty command line.
                     if (ex is SqlException)
                     {
                         //列印 SqlCommand
-                        sb.Append("SQLCommand：" + ex.Data["SqlCommand"].ToString() + Environment.NewLine);
+                        sb.Append("SQLCommand：" + ex.Data["SqlCommand"] + Environment.NewLine);
                     }
                     sb.Append("↓" + Environment.NewLine);
                     sb.Append(ex.StackTrace + "←" + Environment.NewLine);
@@ -364,8 +363,7 @@ namespace BririZo
                             ////建立檔案
                         }
 
-                        // The writer is closed only after a successful write. A throw in Write or
-                        // Flush leaves it to the finally, which only clears the reference.
+                        // A throw in Write or Flush leaves the writer to the finally, which closes it.
                         if (tw != null)
                         {
                             tw.Write(LogText);
@@ -380,6 +378,8 @@ namespace BririZo
                     catch { }
                     finally
                     {
+                        if (tw != null)
+                            tw.Dispose();
                         tw = null;
                     }
                 }

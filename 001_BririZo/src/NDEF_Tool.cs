@@ -371,7 +371,8 @@ namespace BririZo
             /// payload, 0xFE. Example, Text "Hi": type "T" (1 byte) and payload 2,'e','n','H','i'
             /// (5 bytes) give an NDEF length of 1+1+1+1+5 = 9 and 12 bytes in all. It assumes a
             /// short record with no ID. Each length is cast to one byte, so values of 256 or more
-            /// wrap. A null payload (a type that cannot be built) returns an empty array.
+            /// wrap. A null payload (a type that cannot be built), or lengths that do not fit the
+            /// bytes held, return an empty array.
             /// </summary>
             public byte[] MessageByte
             {
@@ -392,7 +393,7 @@ namespace BririZo
                             Array.Copy(_Payload, 0, data, 5 + _TypeLength, _PayloadLength);
                             data[data.Length - 1] = END_OF_NDEF;
                         }
-                        catch { }
+                        catch { data = new byte[] { }; }
 
                     }
                     return data;
@@ -616,10 +617,11 @@ namespace BririZo
                 {
                     case NDEFTypes.Text:
 
-                        // Skips the status byte and the two language letters, the 3-byte prefix
-                        // the Text builder writes (2,'e','n'). A payload shorter than 3 bytes
-                        // throws and MessageData returns "". The text is read as ASCII.
-                        return System.Text.Encoding.ASCII.GetString(_Payload, 3, _PayloadLength - 3);
+                        // Skips the status byte and the language code, whose length is in the
+                        // status byte's low six bits; its top bit marks UTF-16 text, else UTF-8.
+                        // A payload shorter than that throws and MessageData returns "".
+                        int TextStart = 1 + (_Payload[0] & 0x3F);
+                        return ((_Payload[0] & 0x80) != 0 ? System.Text.Encoding.BigEndianUnicode : System.Text.Encoding.UTF8).GetString(_Payload, TextStart, _PayloadLength - TextStart);
                     case NDEFTypes.URL:
                         // The first payload byte selects a prefix from getPrefixUrlFormCode; 0 or
                         // an unlisted code adds nothing.
@@ -698,8 +700,8 @@ namespace BririZo
             }
 
             /// <summary>
-            /// Matches the type string exactly, including case. For other types, any header whose
-            /// format bits include 0x02 (formats 2, 3, 6 and 7) is reported as CustomMIME.
+            /// Matches the type string exactly, including case. For other types, a header whose
+            /// type name format is RFC 2046 (a media type) is reported as CustomMIME.
             /// </summary>
             private NDEFTypes getNdefType(byte[] type)
             {
@@ -722,7 +724,7 @@ namespace BririZo
                     case "application/vnd.wfa.wsc":
                         return NDEFTypes.WiFi;
                     default:
-                        if ((_Header & TYPE_NAME_FORMAT__RFC_2046) != 0)
+                        if ((_Header & 0x07) == TYPE_NAME_FORMAT__RFC_2046)
                         {
                             return NDEFTypes.CustomMIME;
                         }
@@ -744,10 +746,10 @@ namespace BririZo
                 switch (type)
                 {
                     case NDEFTypes.Text:
-                        tmp = System.Text.Encoding.ASCII.GetBytes(data);
+                        tmp = System.Text.Encoding.UTF8.GetBytes(data);
                         this._Header = MESSAGE_BEGIN | MESSAGE_END | SHORT_RECORD | TYPE_NAME_FORMAT__NFC_RTD;
                         // Status byte 2 is the length of the language code that follows, the two
-                        // letters "en". The text after it is ASCII.
+                        // letters "en"; its clear top bit marks the text after it as UTF-8.
                         var lang = new byte[] { 2, 0x65, 0x6E };   // 官方定義
                         payload = new byte[lang.Length + tmp.Length];
                         Array.Copy(lang, 0, payload, 0, lang.Length);

@@ -206,6 +206,9 @@ namespace BririZo
 			//==== Found Header byte( 0xAA ) =================
 			//Check XOR checksum 
 			countTmp = countPck - searchPosition - 1;
+			// The two length bytes and the checksum must follow the header.
+			if (countTmp < 3)
+				return 0;
 			// The XOR covers every byte after 0xAA, including the received checksum. A valid frame
 			// therefore XORs to zero, and any bytes trailing the checksum also enter the sum.
 			for (i = 0; i < countTmp; i++)

@@ -27,6 +27,20 @@ namespace BririZo.Tests
             Assert.Equal(0, one);
             Assert.Equal(1, ByteUtility.ConvertHexStr2Byte("F", ref one));
             Assert.Equal(0x0F, one);
+
+            ushort two = 7;
+            Assert.Equal(-1, ByteUtility.ConvertHexStr2Ushort("12345", ref two));
+            Assert.Equal(7, two);
+            Assert.Equal(1, ByteUtility.ConvertHexStr2Ushort("fffe", ref two));
+            Assert.Equal(0xFFFE, two);
+        }
+
+        [Fact]
+        public void UshortIsReadBigEndianFromTheFirstTwoBytesOnly()
+        {
+            byte[] bytes = { 0x12, 0x34, 0x56 };
+            Assert.Equal(0x1234, ByteUtility.ConvertByteToUshort(bytes));
+            Assert.Equal(new byte[] { 0x12, 0x34, 0x56 }, bytes);
         }
     }
 }
