@@ -33,8 +33,8 @@ namespace CT_NFC_C3x5_SDK_Sample
             {
                 comboBox_Comport.SelectedIndex = 0;
             }
-            // Every port refresh resets the baud rate to the first entry, 115200.
-            if (comboBox_Baudrate.Items.Count > 0)
+            // The baud rate starts at the first entry, 115200; a port refresh keeps the one chosen.
+            if (comboBox_Baudrate.SelectedIndex == -1 && comboBox_Baudrate.Items.Count > 0)
             {
                 comboBox_Baudrate.SelectedIndex = 0;
             }

@@ -38,6 +38,9 @@ namespace BririZo.Tests
             ComboBox port = Find<ComboBox>(form, "comboBox_Comport");
             Assert.Equal(new BririZo.Reader().Dev_GetPort(), port.Items.Cast<string>().ToArray());
             Find<ComboBox>(form, "comboBox_Baudrate").SelectedIndex = 2;
+            // choosing the port afterwards refreshes the list and keeps that baud rate
+            RaiseClick(port);
+            Assert.Equal(2, Find<ComboBox>(form, "comboBox_Baudrate").SelectedIndex);
             Click(form, "button_Device_Open");
             Assert.Contains("Function Name : Dev_OpenWithBR\r\nFunction Status : Operation_success", Log);
             Click(form, "button_ISO14443A_Config");
