@@ -51,7 +51,7 @@ namespace CT_NFC_C3x5_Example
 
         private void btn_Connect_Click(object sender, EventArgs e)
         {
-            ReaderStatus = NFCReader.Dev_Open(cob_COMPortList.SelectedItem.ToString());
+            ReaderStatus = NFCReader.Dev_Open(Convert.ToString(cob_COMPortList.SelectedItem));
             Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.Dev_Open", ReaderStatus.ToString()));
         }
 
@@ -75,11 +75,15 @@ namespace CT_NFC_C3x5_Example
 
         private void Btn_ISO14443A_GetUID_Click(object sender, EventArgs e)
         {
-            ReaderStatus = NFCReader.ISO14443A_Req_Anti_Select(0, 0, Result_ISO14443A_Req_Anti_Select);
-            Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
+            // the reader, its result and status are shared with the polling thread
+            lock (NFCReader)
+            {
+                ReaderStatus = NFCReader.ISO14443A_Req_Anti_Select(0, 0, Result_ISO14443A_Req_Anti_Select);
+                Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
 
-            if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
-                Debug.Print(string.Format("UID:{0}", BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
+                if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
+                    Debug.Print(string.Format("UID:{0}", BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
+            }
         }
 
         private void Btn_Generate_URL_NDEF_Click(object sender, EventArgs e)
@@ -107,17 +111,20 @@ namespace CT_NFC_C3x5_Example
             int iBlk = 4;    // Type 2 Tag start block for write
             int maxCount = iBlk + (int)Math.Round(Convert.ToDouble(buf.Length) / TagBlockSize) - 1;
 
-            for (int block = iBlk, loopTo = maxCount; block <= loopTo; block++)
+            lock (NFCReader)
             {
-                byte bAddress = (byte)block;
+                for (int block = iBlk, loopTo = maxCount; block <= loopTo; block++)
+                {
+                    byte bAddress = (byte)block;
                 
-                byte[] bWriteCard = new byte[TagBlockSize - 1 + 1];
+                    byte[] bWriteCard = new byte[TagBlockSize - 1 + 1];
                 
-                Array.Copy(buf, (block - iBlk) * TagBlockSize, bWriteCard, 0, TagBlockSize);
-                ReaderStatus = NFCReader.MifareUltralight_WriteBlock(bAddress, bWriteCard);
+                    Array.Copy(buf, (block - iBlk) * TagBlockSize, bWriteCard, 0, TagBlockSize);
+                    ReaderStatus = NFCReader.MifareUltralight_WriteBlock(bAddress, bWriteCard);
 
 
-                Debug.Print(string.Format("Function:{0}[{1}] Status:{2}", "NFCReader.MifareUltralight_WriteBlock", bAddress, ReaderStatus.ToString()));
+                    Debug.Print(string.Format("Function:{0}[{1}] Status:{2}", "NFCReader.MifareUltralight_WriteBlock", bAddress, ReaderStatus.ToString()));
+                }
             }
         }
 
@@ -128,7 +135,8 @@ namespace CT_NFC_C3x5_Example
 
         public void StartPolling()
         {
-            if (Thread_PollingTagInfo == null)
+            // a new thread each time, as Stop lets the last one end
+            if (Thread_PollingTagInfo == null || !Thread_PollingTagInfo.IsAlive)
             {
                 Thread_PollingTagInfo = new System.Threading.Thread((System.Threading.ThreadStart)Polling);
                 Thread_PollingTagInfo.IsBackground = true;
@@ -152,16 +160,20 @@ namespace CT_NFC_C3x5_Example
         {
             while (IsPolling == true)
             {
-                count = count + 1;
-                Debug.Print(string.Format("Loop Count:{0}", count));
-                NFCReader.Device_TurnOnField();
-                ReaderStatus =  NFCReader.ISO14443A_Req_Anti_Select(0, 0, Result_ISO14443A_Req_Anti_Select);
-                Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
+                // one whole pass at a time, between the clicks that use the reader
+                lock (NFCReader)
+                {
+                    count = count + 1;
+                    Debug.Print(string.Format("Loop Count:{0}", count));
+                    NFCReader.Device_TurnOnField();
+                    ReaderStatus =  NFCReader.ISO14443A_Req_Anti_Select(0, 0, Result_ISO14443A_Req_Anti_Select);
+                    Debug.Print(string.Format("Function:{0} Status:{1}", "NFCReader.ISO14443A_Req_Anti_Select", ReaderStatus.ToString()));
 
                
-                if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
-                    Debug.Print(string.Format("[{0}] UID:{1}", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
-                NFCReader.Device_TurnOffField();
+                    if (ReaderStatus == BririZo.Reader.ResponseFlag.Operation_success)
+                        Debug.Print(string.Format("[{0}] UID:{1}", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff"), BitConverter.ToString(Result_ISO14443A_Req_Anti_Select.UID).Replace("-", "")));
+                    NFCReader.Device_TurnOffField();
+                }
             }
         }
 
@@ -172,7 +184,8 @@ namespace CT_NFC_C3x5_Example
 
         public void StopPolling()
         {
-            if (Thread_PollingTagInfo == null)
+            // a new thread each time, as Stop lets the last one end
+            if (Thread_PollingTagInfo == null || !Thread_PollingTagInfo.IsAlive)
             {
             }
             else if (Thread_PollingTagInfo.ThreadState == System.Threading.ThreadState.Suspended)
@@ -182,7 +195,8 @@ namespace CT_NFC_C3x5_Example
             {
                 IsPolling = false;
                 count = 0;
-                Thread_PollingTagInfo.Suspend();
+                // the loop ends after its current pass, never inside a reader call
+                Thread_PollingTagInfo.Join();
             }
 
             btn_StartPolling.Enabled = true;

@@ -66,6 +66,10 @@ namespace BririZo.Tests
         [Fact]
         public void E1_ConnectConfigSpeedAndUID()
         {
+            // with no port chosen yet, Connect reports the port as not open
+            Click(form, "btn_Connect");
+            Assert.Equal("Function:NFCReader.Dev_Open Status:Port_Not_Open", Lines.Single());
+            lines.TryDequeue(out _);
             Connect();
             Click(form, "btn_ISO14443A_Config");
             Click(form, "btn_ISO14443A_SetTXRXSpeed");
@@ -129,12 +133,25 @@ namespace BririZo.Tests
             Thread.Sleep(500);
             Assert.Equal(stopped, Lines.Length);
 
+            // Stop ends the thread between two passes, not inside a reader call
+            Assert.False(PollingThread.IsAlive);
+
             Click(form, "btn_StartPolling");
             WaitFor(() => Lines.Skip(stopped).Count(l => l.EndsWith(uid)) >= 2);
+            // Get UID while polling waits for the pass in hand, so every pass still finds the card
+            for (int i = 0; i < 10; i++)
+                Click(form, "btn_ISO14443A_GetUID");
+            Click(form, "btn_StopPolling");
+            Assert.False(PollingThread.IsAlive);
+            string[] run = Lines.Skip(stopped).ToArray();
+            int passes = run.Count(l => l.StartsWith("Loop Count:"));
+            Assert.Equal(passes, run.Count(l => l.StartsWith("[") && l.EndsWith(uid)));
+            Assert.Equal(passes + 10, run.Count(l => l.StartsWith("Function:NFCReader.ISO14443A_Req_Anti_Select")));
+        }
 
-            // the loop runs until the program closes; the test ends it, so that no suspended thread outlives it
-            typeof(Form_Main).GetField("IsPolling", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, false);
-            Assert.True(((Thread)typeof(Form_Main).GetField("Thread_PollingTagInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Join(5000));
+        Thread PollingThread
+        {
+            get { return (Thread)typeof(Form_Main).GetField("Thread_PollingTagInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
         }
 
         static void WaitFor(Func<bool> condition)
