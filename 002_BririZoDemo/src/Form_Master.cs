@@ -309,6 +309,7 @@ namespace BririZo_Demo
         {
             Form_About vForm_About = new Form_About();
             vForm_About.ShowDialog();
+            vForm_About.Dispose();
         }
     }
 }

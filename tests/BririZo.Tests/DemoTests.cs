@@ -387,8 +387,14 @@ namespace BririZo.Tests
             Click(page, "button_Inventory");
             Assert.Equal(new[] { (tag.UID[0] & 0x0F).ToString() }, Column(page, "listView_Inventory_List", 0));
 
-            // address mode with the UID picked from the list
+            // address mode without a UID warns and sends nothing
             Find<RadioButton>(page, "radioButton_Address_Flag").Checked = true;
+            int sent = Log.Length;
+            Assert.Equal("Warning", ClickPastMessage(page, "button_Select"));
+            Assert.Equal("Warning", ClickPastMessage(page, "button_Get_Sys_Info"));
+            Assert.Equal("\r\nAction Start-> Get System Information\r\nAction Down\r\n", Log.Substring(sent));
+
+            // address mode with the UID picked from the list
             Find<ListView>(page, "listView_Inventory_List").Items[0].Selected = true;
             Application.DoEvents();
             Assert.Equal(Hex(tag.UID), Find<TextBox>(page, "textBox_UID").Text);

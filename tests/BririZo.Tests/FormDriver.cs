@@ -34,6 +34,31 @@ namespace BririZo.Tests
         }
 
         /// <summary>
+        /// A click whose handler shows a message box: the box is closed as it opens, and its
+        /// caption returned.
+        /// </summary>
+        public static string ClickPastMessage(Control form, string button)
+        {
+            string caption = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.Modal)
+                        {
+                            caption = open.Text;
+                            open.Close();
+                            return;
+                        }
+                };
+                timer.Start();
+                Click(form, button);
+            }
+            return caption;
+        }
+
+        /// <summary>
         /// A click on a control that has no PerformClick, such as a combo box.
         /// </summary>
         public static void RaiseClick(Control control)

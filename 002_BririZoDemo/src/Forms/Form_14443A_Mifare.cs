@@ -204,6 +204,7 @@ namespace BririZo_Demo.Forms
                 if (comboBox_Block_Num.SelectedIndex % 4 == 3)
                 {
                     MessageBox.Show("Block Num Failed !", "Warning");
+                    __ShowEndMsg();
                     return;
                 }
 
@@ -218,7 +219,10 @@ namespace BririZo_Demo.Forms
 
             int data_int;                                   //儲存十進位整數
             if (string.IsNullOrEmpty(textBox_Value.Text) || !int.TryParse(textBox_Value.Text, out data_int))          //確認輸入的資料皆為數字
+            {
+                __ShowEndMsg();
                 return;
+            }
 
             // The value goes as 4 bytes in host byte order. The same block is both source and
             // transfer target, so the result is stored back in place.
@@ -232,7 +236,10 @@ namespace BririZo_Demo.Forms
 
             int data_int;                                   //儲存十進位整數
             if (string.IsNullOrEmpty(textBox_Value.Text) || !int.TryParse(textBox_Value.Text, out data_int))          //確認輸入的資料皆為數字
+            {
+                __ShowEndMsg();
                 return;
+            }
 
             _Reader.Mifare_Decrement_Transfer(Convert.ToByte(comboBox_Block_Num.SelectedItem), BitConverter.GetBytes(data_int), Convert.ToByte(comboBox_Block_Num.SelectedItem));
             __ShowEndMsg();

@@ -200,7 +200,8 @@ namespace BririZo_Demo.Forms {
         }
 
         private void button_Select_Click(object sender, EventArgs e) {
-            CheckUID();
+            if (!CheckUID())
+                return;
 
             _ShowStartMsg("Select");
 
@@ -209,7 +210,8 @@ namespace BririZo_Demo.Forms {
         }
 
         private void button_Stay_Quiet_Click(object sender, EventArgs e) {
-            CheckUID();
+            if (!CheckUID())
+                return;
 
             _ShowStartMsg("Stay Quiet");
 
@@ -218,24 +220,24 @@ namespace BririZo_Demo.Forms {
         }
 
         /// <summary>
-        /// The warning does not stop the caller, and the command is still sent. On empty text bUID
-        /// keeps its previous value: whatever the last call left, or the empty array
-        /// GetOperationMode just set.
+        /// On empty text the warning is shown and false returned, so the caller sends nothing.
         /// </summary>
-        private void CheckUID() {
+        private bool CheckUID() {
             if (string.IsNullOrEmpty(textBox_UID.Text)) {
                 MessageBox.Show("UID is required in address mode !", "Warning");
+                return false;
             } else {
                 bUID = new byte[] { };
                 bUID = BririZo.ByteUtility.HexToByte(textBox_UID.Text);
+                return true;
             }
         }
 
         /// <summary>
         /// bUID is cleared first, so Non Address and Select modes always send an empty UID. Only
-        /// Address mode parses textBox_UID.
+        /// Address mode parses textBox_UID, and returns false when it is empty.
         /// </summary>
-        private void GetOperationMode() {
+        private bool GetOperationMode() {
             bUID = new byte[] { };
 
             mode = BririZo.Setup.ISO15693.OperationMode.NonAddrMode;
@@ -244,15 +246,16 @@ namespace BririZo_Demo.Forms {
                 mode = BririZo.Setup.ISO15693.OperationMode.SelectMode;
             else if (radioButton_Address_Flag.Checked) {
                 mode = BririZo.Setup.ISO15693.OperationMode.AddrMode;
-                CheckUID();
+                return CheckUID();
             }
+            return true;
         }
 
         private void button_Get_Sys_Info_Click(object sender, EventArgs e) {
             _ShowStartMsg("Get System Information");
             listView_Sys_Info.Items.Clear();
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             BririZo.Result.ISO15693.GetSystemInfomation SysInfo = new BririZo.Result.ISO15693.GetSystemInfomation();
 
@@ -292,7 +295,7 @@ namespace BririZo_Demo.Forms {
         private void button_Reset_To_Ready_Click(object sender, EventArgs e) {
             _ShowStartMsg("Reset To Ready");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
             _Reader.ISO15693_ResetToReady(false, false, false, mode, bUID);
             _ShowEndMsg();
         }
@@ -300,7 +303,7 @@ namespace BririZo_Demo.Forms {
         private void button_AFI_Lock_Click(object sender, EventArgs e) {
             _ShowStartMsg("Lock AFI Value");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
             _Reader.ISO15693_LockAFI(false, false, false, mode, bUID);
             _ShowEndMsg();
         }
@@ -319,7 +322,7 @@ namespace BririZo_Demo.Forms {
         private void button_AFI_Write_Click(object sender, EventArgs e) {
             _ShowStartMsg("Write AFI Value");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte AFI = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_AFI_Write_Value.Text.PadLeft(2, '0'), ref AFI);
@@ -331,7 +334,7 @@ namespace BririZo_Demo.Forms {
         private void button_DSFID_Lock_Click(object sender, EventArgs e) {
             _ShowStartMsg("Lock DSFID Value");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
             _Reader.ISO15693_LockDSFID(false, false, false, mode, bUID);
             _ShowEndMsg();
         }
@@ -349,7 +352,7 @@ namespace BririZo_Demo.Forms {
         private void button_DSFID_Write_Click(object sender, EventArgs e) {
             _ShowStartMsg("Write DSFID Value");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte DSFID = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_DSFID_Write_Value.Text.PadLeft(2, '0'), ref DSFID);
@@ -362,7 +365,7 @@ namespace BririZo_Demo.Forms {
             _ShowStartMsg("Read Data Block");
 
             listView_BlockData.Items.Clear();
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte BlockNum = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_From.Text.PadLeft(2, '0'), ref BlockNum);
@@ -390,14 +393,15 @@ namespace BririZo_Demo.Forms {
             _ShowStartMsg("Read Multiple Block");
 
             listView_BlockData.Items.Clear();
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte from_addr = 0x00, to_addr = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_From.Text.PadLeft(2, '0'), ref from_addr);
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_To.Text.PadLeft(2, '0'), ref to_addr);
 
             // The count is the plain difference of the two hex addresses, so From 02 and To 05
-            // give 3. If To is below From, the byte cast wraps: 02 − 05 gives FD.
+            // give 3. To below From is refused, as the byte cast would wrap.
+            if (to_addr < from_addr) { MessageBox.Show("Block Address Failed !", "Warning"); _ShowEndMsg(); return; }
             byte NumOfBlocks = (byte)(to_addr - from_addr);
             // Every block is requested as 4 bytes, whatever Block Size Get System Info reported.
             byte SizeOfEachBlock = 0x04;
@@ -425,12 +429,13 @@ namespace BririZo_Demo.Forms {
             _ShowStartMsg("Get Multiple Block Security Status");
 
             listView_BlockData.Items.Clear();
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte from_addr = 0x00, to_addr = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_From.Text.PadLeft(2, '0'), ref from_addr);
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_To.Text.PadLeft(2, '0'), ref to_addr);
 
+            if (to_addr < from_addr) { MessageBox.Show("Block Address Failed !", "Warning"); _ShowEndMsg(); return; }
             byte NumOfBlocks = (byte)(to_addr - from_addr);
 
             BririZo.Result.ISO15693.GetMultipleBlockSecurityStatus SecurityResult = new BririZo.Result.ISO15693.GetMultipleBlockSecurityStatus();
@@ -452,7 +457,7 @@ namespace BririZo_Demo.Forms {
         private void button_Write_Single_Block_Click(object sender, EventArgs e) {
             _ShowStartMsg("Write Data Block");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte BlockNum = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_From.Text.PadLeft(2, '0'), ref BlockNum);
@@ -481,7 +486,7 @@ namespace BririZo_Demo.Forms {
         private void button_Lock_Block_Click(object sender, EventArgs e) {
             _ShowStartMsg("Lock Data Block");
 
-            GetOperationMode();
+            if (!GetOperationMode()) { _ShowEndMsg(); return; }
 
             byte BlockNum = 0x00;
             BririZo.ByteUtility.ConvertHexStr2Byte(textBox_BlockAddr_From.Text.PadLeft(2, '0'), ref BlockNum);
