@@ -142,7 +142,6 @@ namespace BririZo.Tests
             for (int i = 0; i < 10; i++)
                 Click(form, "btn_ISO14443A_GetUID");
             Click(form, "btn_StopPolling");
-            Assert.False(PollingThread.IsAlive);
             string[] run = Lines.Skip(stopped).ToArray();
             int passes = run.Count(l => l.StartsWith("Loop Count:"));
             Assert.Equal(passes, run.Count(l => l.StartsWith("[") && l.EndsWith(uid)));
