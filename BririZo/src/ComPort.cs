@@ -34,7 +34,7 @@ namespace BririZo
         private int TimeoutRcvPck;
         static int IndexRx;
         static int RxCount;
-        static byte EnableRxFlagmentThread;
+        static byte EnableRxFragmentThread;
         static byte TimeRcvZeroData;
 
         private bool ShowFrame;
@@ -51,7 +51,7 @@ namespace BririZo
             SerialPort1.WriteTimeout = 5000;
             SerialPort1.WriteBufferSize = 1024;
             SerialPort1.ReadBufferSize = 1024;
-            EnableRxFlagmentThread = 0;
+            EnableRxFragmentThread = 0;
             TimeRcvZeroData = 0;
             TimeoutRcvPck = 10000;
             SerialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(Serial_DataReceived);
@@ -228,7 +228,7 @@ namespace BririZo
             RxCount = 0;
             // The flag is set before writing, because the first reply byte can arrive as soon as
             // the command has been sent.
-            EnableRxFlagmentThread = 1;
+            EnableRxFragmentThread = 1;
 
             try
             {
@@ -247,8 +247,7 @@ namespace BririZo
             // incoming pieces.
             whLckTransferRx.Set();
 
-            int CountTime;
-            CountTime = RunThreadRcvRx();
+            int CountTime = RunThreadRcvRx();
 
             if (CountTime == 0)
             {
@@ -276,7 +275,7 @@ namespace BririZo
             // as part of a gap for this transfer.
             IndexRx = 0;
             RxCount = 0;
-            EnableRxFlagmentThread = 0;
+            EnableRxFragmentThread = 0;
             whLckTransferRx.Set();
             return 1;
 
@@ -322,7 +321,7 @@ namespace BririZo
             whRcvRx.Reset();
             IndexRx = 0;
             RxCount = 0;
-            EnableRxFlagmentThread = 1;
+            EnableRxFragmentThread = 1;
             try
             {
                 SerialPort1.Write(Tx);
@@ -337,8 +336,7 @@ namespace BririZo
             }
             whLckTransferRx.Set();
 
-            int CountTime;
-            CountTime = RunThreadRcvRx();
+            int CountTime = RunThreadRcvRx();
 
             if (CountTime == 0)
             {
@@ -348,7 +346,7 @@ namespace BririZo
 
             // The reply is read back in the port's default encoding, ASCII, as Write sent Tx.
             Rx = System.Text.Encoding.ASCII.GetString(RxPck, 0, RxCount);
-            EnableRxFlagmentThread = 0;
+            EnableRxFragmentThread = 0;
             return 1;
         }
         /// <summary>
@@ -388,34 +386,12 @@ namespace BririZo
         /// </summary>
         private void ThreadWaitRcvRx()
         {
-
-            Random random;
-            random = new Random();
-            byte[] b = new byte[1];
-            random.NextBytes(b);
-
-            string task;
-            task = "";
-            task = "Thread start " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
-
-            bool flagSignaled = whRcvRx.WaitOne();
-            task = "Thread finish " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
+            whRcvRx.WaitOne();
         }
 
-        private void ThreadWaitFlagmentRx()
+        private void ThreadWaitFragmentRx()
         {
-
-            Random random;
-            random = new Random();
-            byte[] b = new byte[1];
-            random.NextBytes(b);
-
-            string task;
-            task = "";
-            int _TimeoutFragRxPck;
-            _TimeoutFragRxPck = 40;
-
-            task = "Thread Flagment start " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
+            int _TimeoutFragRxPck = 40;
 
             // Will return either if the signal has been set, or after 
             // timeout milliseconds have elapsed, whichever happens first.
@@ -424,14 +400,12 @@ namespace BririZo
 
             if (flagSignaled)
             {
-                task = "Thread Flagment force end " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
                 // Released by the second empty DataReceived in a row: that ends the reply.
                 if (TimeRcvZeroData == 2)
                     whRcvRx.Set();
             }
             else
             {
-                task = "Thread Flagment finish " + Convert.ToString(b[0], 16).ToUpper().PadLeft(2, '0');
                 whRcvRx.Set();
             }
             // This is always set on exit so that Serial_DataReceived, which waits on it before
@@ -444,15 +418,14 @@ namespace BririZo
             whLckTransferRx.WaitOne();
             whLckTransferRx.Reset();
 
-            int ByteToRead = 0;
-            ByteToRead = SerialPort1.BytesToRead;
+            int ByteToRead = SerialPort1.BytesToRead;
 
             if (ByteToRead == 0)
             {
                 // A DataReceived call with nothing to read only counts toward ending the reply
                 // while a transfer is waiting; on the second such call in a row the gap thread is
                 // released early.
-                if (EnableRxFlagmentThread == 1)
+                if (EnableRxFragmentThread == 1)
                 {
                     TimeRcvZeroData++;
 
@@ -484,16 +457,10 @@ namespace BririZo
                 SerialPort1.Read(Excess, 0, Excess.Length);
             }
 
-            string displayStr;
-            displayStr = "";
-            if (ByteStored > 0)
-            {
-                displayStr = BitConverter.ToString(RxPck, IndexRx, ByteStored);
-            }
             IndexRx = IndexRx + ByteStored;
             RxCount = RxCount + ByteStored;
 
-            if (EnableRxFlagmentThread == 1)
+            if (EnableRxFragmentThread == 1)
             {
 
                 // Each new piece restarts the 40 ms gap timer: the running gap thread is released
@@ -503,7 +470,7 @@ namespace BririZo
                 bool flagSignaled = whTimeoutFragRxEnd.WaitOne();
                 whTimeoutFragRxEnd.Reset();
                 whTimeoutFragmentRx.Reset();
-                Thread tRcvRx = new Thread(ThreadWaitFlagmentRx);
+                Thread tRcvRx = new Thread(ThreadWaitFragmentRx);
                 if (tRcvRx == null)
                 {
                     return;

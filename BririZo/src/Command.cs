@@ -1118,7 +1118,6 @@ namespace BririZo
                     // DisableSOF in bit 2, with bits 1-0 left zero. For example, TR0 1, TR1 2, EOF
                     // true and SOF false give 0x68. TR0 and TR1 must fit in 2 bits.
                     byte param = 0;
-                    param = 0;
                     param |= (byte)TR0;
                     param <<= 2;
                     param |= (byte)TR1;
@@ -1145,7 +1144,6 @@ namespace BririZo
                     // bits 3-0. For example, 1, 2 and 5 give 0x65. Each value must fit its field,
                     // or it spills into the field above.
                     byte param = 0;
-                    param = 0;
                     param |= (byte)SpdTx;
                     param <<= 2;
                     param |= (byte)SpdRx;
@@ -1176,9 +1174,7 @@ namespace BririZo
                 public byte SetParam4(Setup.ISO14443B.CID CID)
                 {
                     // The CID is passed through unchanged as the whole byte.
-                    byte param = 0;
-                    param = (byte)CID;
-                    return param;
+                    return (byte)CID;
                 }
                 
             }
@@ -1604,8 +1600,7 @@ namespace BririZo
                         byte Inventory_Mode = GetInventoryMode(RFU_Flag, Option_Flag, ProtoExt_Flag, Check_AFI);
 
                         this._TxDataPck[0] = Inventory_Mode;
-                        byte i = 0;
-                        i = 1;
+                        byte i = 1;
 
                         // Only bit 0 (Check_AFI) can set the low nibble here, so the AFI byte is
                         // sent only when Check_AFI is true. Otherwise MaskLen moves up to index 1.
@@ -1672,8 +1667,7 @@ namespace BririZo
                         byte Inventory_Mode = GetInventoryMode(RFU_Flag, Option_Flag, ProtoExt_Flag, Check_AFI);
 
                         this._TxDataPck[0] = Inventory_Mode;
-                        byte i = 0;
-                        i = 1;
+                        byte i = 1;
 
                         // This is the same rule as the 1-slot inventory: the AFI byte is present
                         // only when Check_AFI set bit 0.

@@ -104,7 +104,6 @@ namespace BririZo
         /// <param name="ex">例外</param>
         public void AddException(Exception ex)
         {
-            this._ex = new Exception();
             this._ex = ex;
             // AddException starts a new empty list for each report. Values added earlier are
             // dropped here.

@@ -809,7 +809,6 @@ namespace BririZo
                 // This is the value MessageByte writes as the NDEF length.
                 _NdefLength = 1 + 1 + 1 + _TypeLength + _PayloadLength;
 
-                _Payload = new byte[_PayloadLength];
                 _Payload = payload;
             }
 

@@ -132,7 +132,7 @@ namespace BririZo
 		private int EncapPck(Command obj, ref Byte[] ReturnPck, ref int ReturnCountPck)
 		{
 			int PckLen;
-			Byte xorResult = (Byte)0;//Checksum
+			Byte xorResult = 0;//Checksum
 
 			// Length counts the bytes after the two length bytes and before the checksum:
 			// sequence, device ID and the two command bytes (4) plus the data. For 3 data bytes
@@ -151,8 +151,8 @@ namespace BririZo
 			ReturnPck[2] = Convert.ToByte(PckLen & 0xFF);// package count length etc.. 4 + dataCount
 			ReturnPck[3] = saveSeqNum_Tx;
 			ReturnPck[4] = saveDevID_Tx;
-			ReturnPck[5] = Convert.ToByte(obj.Cmd_byte[0]);
-			ReturnPck[6] = Convert.ToByte(obj.Cmd_byte[1]);
+			ReturnPck[5] = obj.Cmd_byte[0];
+			ReturnPck[6] = obj.Cmd_byte[1];
 			for (int i = 0; i < obj.CountTxData; i++)
 				ReturnPck[7 + i] = obj.TxDataPck[i];
 

@@ -204,7 +204,7 @@ namespace BririZo
             // again, so no port is left open when this returns. An empty array means no reader was
             // found, and the log then reports Port_Not_Found.
             List<string> Find_GID_Port = new List<string>();
-            int decompress = 0;
+            int foundCount = 0;
             // StackFrame(0) is this method itself. ShowFunctionInfo is not used here because it
             // would report this method's caller.
             StackFrame sf = new System.Diagnostics.StackFrame(0, true);
@@ -225,15 +225,15 @@ namespace BririZo
                 if (resp == ResponseFlag.Operation_success)
                 {
                     Find_GID_Port.Add(available_port_name);
-                    decompress++;
+                    foundCount++;
                 }
 
                 // Closed whether or not the probe succeeded, so the next port can be opened on the
                 // same ComPort.
                 Dev_Close();
             }
-            msg = "\r\nTotal Found " + decompress + " Device...\r\n";
-            if (decompress > 0)
+            msg = "\r\nTotal Found " + foundCount + " Device...\r\n";
+            if (foundCount > 0)
                 msg += sf.GetMethod().Name + " Function Status : " + ResponseFlag.Operation_success + "\r\n";
             else
                 msg += sf.GetMethod().Name + " Function Status : " + ResponseFlag.Port_Not_Found + "\r\n";
@@ -1288,8 +1288,7 @@ namespace BririZo
             Command.ISO15693.GetSystemInfomation command = new Command.ISO15693.GetSystemInfomation();
             command.Setting(RFU_Flag, Option_Flag, ProtoExt_Flag, OptMode , UID8Bytes);
 
-            ResponseFlag resp = Protocol.SendCmd(command, obj);
-            return resp;
+            return Protocol.SendCmd(command, obj);
         }
 
         public ResponseFlag ISO15693_GetMultipleBlockSecurityStatus(bool RFU_Flag, bool Option_Flag, bool ProtoExt_Flag,
