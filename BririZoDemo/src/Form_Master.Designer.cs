@@ -401,8 +401,8 @@ namespace BririZo_Demo
             this.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
             this.Name = "Form_Master";
             this.Text = "BririZo Demo Tool";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Main_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Main_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Master_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Master_FormClosed);
             this.toolStrip_Com_Bar.ResumeLayout(false);
             this.toolStrip_Com_Bar.PerformLayout();
             this.groupBox_RF_Protocol.ResumeLayout(false);

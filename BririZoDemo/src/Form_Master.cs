@@ -182,13 +182,13 @@ namespace BririZo_Demo
             ShowEndMsg();
         }
 
-        private void Form_Main_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_Master_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The device is closed regardless of whether it was opened, and the result is ignored.
             Reader.Dev_Close();
         }
 
-        private void Form_Main_FormClosed(object sender, FormClosedEventArgs e)
+        private void Form_Master_FormClosed(object sender, FormClosedEventArgs e)
         {
             Reader.Dev_Close();
         }

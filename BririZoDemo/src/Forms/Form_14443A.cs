@@ -123,8 +123,8 @@ namespace BririZo_Demo.Forms
             {
                 // This is the reverse mapping. An enum value outside 0..3 throws, because it has
                 // no matching combo entry.
-                comboBox_SpeedTX_RD.SelectedIndex = (byte)(int)ResultObj.SpdTx;
-                comboBox_SpeedRX_RD.SelectedIndex = (byte)(int)ResultObj.SpdRx;
+                comboBox_SpeedTX_RD.SelectedIndex = (int)ResultObj.SpdTx;
+                comboBox_SpeedRX_RD.SelectedIndex = (int)ResultObj.SpdRx;
             }
             _ShowEndMsg();
         }

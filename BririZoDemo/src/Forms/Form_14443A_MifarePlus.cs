@@ -69,11 +69,9 @@ namespace BririZo_Demo.Forms
         {
             __ShowStartMsg("Commit Mifare Plus Perso");
 
-            BririZo.Setup.MifarePlus.SecurityLevel SL =BririZo.Setup.MifarePlus.SecurityLevel.SL1;
-
             // The cast relies on the combo order matching the enum's numeric values: "Default" is
             // index 0 and "SL1" is index 1.
-            SL = (BririZo.Setup.MifarePlus.SecurityLevel)comboBox_SecurityLevel.SelectedIndex;
+            BririZo.Setup.MifarePlus.SecurityLevel SL = (BririZo.Setup.MifarePlus.SecurityLevel)comboBox_SecurityLevel.SelectedIndex;
 
             BririZo.Result.MifarePlus.Status Cmd_Status = new BririZo.Result.MifarePlus.Status();
 

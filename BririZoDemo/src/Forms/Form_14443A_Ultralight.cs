@@ -67,11 +67,11 @@ namespace BririZo_Demo.Forms
                 {
                     // Each of the four rows is the next page; for example, selecting 0E lists 0E,
                     // 0F, 10 and 11.
-                    string BlcokNum = ((byte)(comboBox_Block_Num.SelectedIndex + nRead)).ToString("X");
+                    string BlockNum = ((byte)(comboBox_Block_Num.SelectedIndex + nRead)).ToString("X");
                     // Row nRead shows bytes nRead*4 to nRead*4+3 of the 16-byte result, without
                     // dashes.
                     string BlockData = BitConverter.ToString(result.Block16Bytes, (nRead * 4), 4).Replace("-", "");
-                    ListViewItem item = new ListViewItem(BlcokNum);
+                    ListViewItem item = new ListViewItem(BlockNum);
                     item.SubItems.Add(BlockData);
                     listView_Block_Data.Items.Add(item);
                 }

@@ -227,7 +227,6 @@ namespace BririZo_Demo.Forms {
                 MessageBox.Show("UID is required in address mode !", "Warning");
                 return false;
             } else {
-                bUID = new byte[] { };
                 bUID = BririZo.ByteUtility.HexToByte(textBox_UID.Text);
                 return true;
             }
