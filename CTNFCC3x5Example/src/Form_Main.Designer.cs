@@ -28,7 +28,6 @@ namespace CT_NFC_C3x5_Example
         private BririZo.Reader.ResponseFlag ReaderStatus;
         private BririZo.Result.ISO14443A.Req_Anti_Select Result_ISO14443A_Req_Anti_Select;
         private BririZo.NDEF_Tool.NDEF NDEF;
-        private System.IO.StreamWriter sw_Lot;
         private System.IO.StreamWriter sw_Log;
 
         protected internal bool IsPolling;
@@ -99,25 +98,25 @@ namespace CT_NFC_C3x5_Example
             
             int nCount = NDEF.MessageByte.Length % TagBlockSize;
             
-            byte[] buf = new byte[1];
+            byte[] buf;
 
             if (nCount > 0)
-                buf = (byte[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(buf, new byte[NDEF.MessageByte.Length + (TagBlockSize - nCount) - 1 + 1]);
+                buf = new byte[NDEF.MessageByte.Length + (TagBlockSize - nCount)];
             else
-                buf = (byte[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(buf, new byte[NDEF.MessageByte.Length - 1 + 1]);
+                buf = new byte[NDEF.MessageByte.Length];
 
             Array.Copy(NDEF.MessageByte, buf, NDEF.MessageByte.Length);
          
             int iBlk = 4;    // Type 2 Tag start block for write
-            int maxCount = iBlk + (int)Math.Round(Convert.ToDouble(buf.Length) / TagBlockSize) - 1;
+            int maxCount = iBlk + buf.Length / TagBlockSize - 1;
 
             lock (NFCReader)
             {
-                for (int block = iBlk, loopTo = maxCount; block <= loopTo; block++)
+                for (int block = iBlk; block <= maxCount; block++)
                 {
                     byte bAddress = (byte)block;
                 
-                    byte[] bWriteCard = new byte[TagBlockSize - 1 + 1];
+                    byte[] bWriteCard = new byte[TagBlockSize];
                 
                     Array.Copy(buf, (block - iBlk) * TagBlockSize, bWriteCard, 0, TagBlockSize);
                     ReaderStatus = NFCReader.MifareUltralight_WriteBlock(bAddress, bWriteCard);
@@ -128,7 +127,7 @@ namespace CT_NFC_C3x5_Example
             }
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void btn_StartPolling_Click(object sender, EventArgs e)
         {
             StartPolling();
         }
@@ -138,7 +137,7 @@ namespace CT_NFC_C3x5_Example
             // a new thread each time, as Stop lets the last one end
             if (Thread_PollingTagInfo == null || !Thread_PollingTagInfo.IsAlive)
             {
-                Thread_PollingTagInfo = new System.Threading.Thread((System.Threading.ThreadStart)Polling);
+                Thread_PollingTagInfo = new System.Threading.Thread(Polling);
                 Thread_PollingTagInfo.IsBackground = true;
                 // set before the thread runs, or its loop can meet IsPolling still false and end at once
                 IsPolling = true;
@@ -158,7 +157,7 @@ namespace CT_NFC_C3x5_Example
 
         public void Polling()
         {
-            while (IsPolling == true)
+            while (IsPolling)
             {
                 // one whole pass at a time, between the clicks that use the reader
                 lock (NFCReader)

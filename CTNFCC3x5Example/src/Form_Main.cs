@@ -374,9 +374,8 @@ namespace CT_NFC_C3x5_Example
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                // Start is wired to Button1_Click, which only forwards to StartPolling. Renaming
-                // the handler requires changing this line.
-                EventHandler value_Click = Button1_Click;
+                // Start is wired to btn_StartPolling_Click, which only forwards to StartPolling.
+                EventHandler value_Click = btn_StartPolling_Click;
                 var withEventsField__btn_StartPolling = _btn_StartPolling;
                 if (withEventsField__btn_StartPolling != null)
                 {
